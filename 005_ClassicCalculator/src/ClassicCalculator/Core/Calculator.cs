@@ -8,9 +8,7 @@
  * operations clear together afterwards. Each state change ends with RefreshScreen, which calls the
  * SetLabel callback, and operation keys also send a before/after snapshot to RefreshMemoryList.
  */
-using ClassicCalculator.Core.Android.Core.Enum;
-using ClassicCalculator.Core.Android.Helpers;
-using ClassicCalculator.Core.Enum;
+using Android.Helpers;
 using System;
 using System.Collections.Generic;
 
@@ -41,6 +39,37 @@ namespace ClassicCalculator.Core
 
         public System.Action<Dictionary<string, object>> SaveMemory;
         public System.Action<Dictionary<string, Type>> RecoverMemory;
+
+        /// <summary>
+        /// The entry ("ActualMemory"), the pending operand ("Memory") and the MR register ("MR"),
+        /// each converted to the type asked for; keys not asked for are left out.
+        /// </summary>
+        public virtual Dictionary<string, object> GetMemoryData(Dictionary<string, Type> data)
+        {
+            var values = new Dictionary<string, object> { { "ActualMemory", this.GetActualMemoryDecimal() }, { "Memory", this._memory }, { "MR", this._MR } };
+            var result = new Dictionary<string, object>();
+            foreach (var item in data)
+            {
+                if (values.ContainsKey(item.Key))
+                    result[item.Key] = Convert.ChangeType(values[item.Key], item.Value);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Puts back the values that GetMemoryData gave out, under the same keys.
+        /// </summary>
+        public virtual void SetMemoryData(Dictionary<string, object> data)
+        {
+            object value;
+            if (data.TryGetValue("ActualMemory", out value))
+                this.SetActualMemory(Convert.ToDouble(value));
+            if (data.TryGetValue("Memory", out value))
+                this._memory = Convert.ToDecimal(value);
+            if (data.TryGetValue("MR", out value))
+                this._MR = Convert.ToDecimal(value);
+            this.RefreshScreen(true);
+        }
 
 
         /// <summary>

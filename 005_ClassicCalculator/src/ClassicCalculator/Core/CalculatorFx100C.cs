@@ -115,37 +115,37 @@ namespace ClassicCalculator.Core
 
 		public void ButtonAporBdivC()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.ABDIVC : OperationType.PARTIAL);
+			SetOperationButton (!IsShiftPressed ? OperationType.AXBDIVC : OperationType.DDIVC);
 		}
 
 		public void ButtonEng()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.ENG : OperationType.ENGBACK);
+			SetOperationButton (!IsShiftPressed ? OperationType.ENG : OperationType.ENGARROW);
 		}
 
 		public void ButtonGrades()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.GRADES : OperationType.GRADESBACK);
+			SetOperationButton (!IsShiftPressed ? OperationType.GRADES : OperationType.GRADESARROW);
 		}
 
 		public void ButtonOpenPar()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.OPENPAR : OperationType.KLOG2);
+			SetOperationButton (!IsShiftPressed ? OperationType.BRA0 : OperationType.KLOG2);
 		}
 
 		public void ButtonClosePar()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.CLOSEPAR : OperationType.KLOG10);
+			SetOperationButton (!IsShiftPressed ? OperationType.BRA1 : OperationType.KLOG10);
 		}
 
 		public void ButtonMin()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.MMINUS : OperationType.KMINDISPDT);
+			SetOperationButton (!IsShiftPressed ? OperationType.MRMIN : OperationType.KMINDISPDT);
 		}
 
 		public void ButtonMrAdd()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.MRPLUS : OperationType.KMDENS);
+			SetOperationButton (!IsShiftPressed ? OperationType.MRADD : OperationType.KMDENS);
 		}	
 
 		/// <summary>
@@ -197,11 +197,11 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonSqrt()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.SQRT : OperationType.CBRT);
+			SetOperationButton (!IsShiftPressed ? OperationType.SQRT : OperationType.SQRT3);
 		}
 		public void ButtonLog()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.LOG : OperationType.KLOGXBASEY);
+			SetOperationButton (!IsShiftPressed ? OperationType.LOG10 : OperationType.KLOGXBASEY);
 		}					
 
 		public void ButtonC()
@@ -232,7 +232,7 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonExp()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.EE : OperationType.PERM);
+			SetOperationButton (!IsShiftPressed ? OperationType.EXP : OperationType.PERM);
 		}
 
 		public void ButtonMr()
@@ -241,7 +241,7 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonMasMenos()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.PLUSMINUS : OperationType.HEX);
+			SetOperationButton (!IsShiftPressed ? OperationType.CHANGESIGN : OperationType.HEX);
 		}
 
 		public void ButtonShift()

@@ -28,7 +28,7 @@ namespace ClassicCalculator.Core
 		}
 
 		/// <summary>
-		/// MRSUBSTRACT is a separate operation from MMINUS, which ButtonMin sends.
+		/// MRSUBSTRACT is a separate operation from MRMIN, which ButtonMin sends.
 		/// </summary>
 		public void ButtonMMinus()
 		{
@@ -49,8 +49,7 @@ namespace ClassicCalculator.Core
 		}
 
 		/// <summary>
-		/// Sends GRADESARROW, which is distinct from the GRADES and GRADESBACK that ButtonGrades
-		/// sends.
+		/// Sends GRADESARROW, the same operation that shift on ButtonGrades sends.
 		/// </summary>
 		public void ButtonHms()
 		{
@@ -147,37 +146,37 @@ namespace ClassicCalculator.Core
 
 		public void ButtonAporBdivC()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.ABDIVC : OperationType.PARTIAL);
+			SetOperationButton (!IsShiftPressed ? OperationType.AXBDIVC : OperationType.DDIVC);
 		}
 
 		public void ButtonEng()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.ENG : OperationType.ENGBACK);
+			SetOperationButton (!IsShiftPressed ? OperationType.ENG : OperationType.ENGARROW);
 		}
 
 		public void ButtonGrades()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.GRADES : OperationType.GRADESBACK);
+			SetOperationButton (!IsShiftPressed ? OperationType.GRADES : OperationType.GRADESARROW);
 		}
 
 		public void ButtonOpenPar()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.OPENPAR : OperationType.KLOG2);
+			SetOperationButton (!IsShiftPressed ? OperationType.BRA0 : OperationType.KLOG2);
 		}
 
 		public void ButtonClosePar()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.CLOSEPAR : OperationType.KLOG10);
+			SetOperationButton (!IsShiftPressed ? OperationType.BRA1 : OperationType.KLOG10);
 		}
 
 		public void ButtonMin()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.MMINUS : OperationType.KMINDISPDT);
+			SetOperationButton (!IsShiftPressed ? OperationType.MRMIN : OperationType.KMINDISPDT);
 		}
 
 		public void ButtonMrAdd()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.MRPLUS : OperationType.KMDENS);
+			SetOperationButton (!IsShiftPressed ? OperationType.MRADD : OperationType.KMDENS);
 		}	
 
 		/// <summary>
@@ -236,11 +235,11 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonSqrt()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.SQRT : OperationType.CBRT);
+			SetOperationButton (!IsShiftPressed ? OperationType.SQRT : OperationType.SQRT3);
 		}
 		public void ButtonLog()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.LOG : OperationType.KLOGXBASEY);
+			SetOperationButton (!IsShiftPressed ? OperationType.LOG10 : OperationType.KLOGXBASEY);
 		}					
 		public void ButtonSin()
 		{
@@ -260,7 +259,7 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonExp()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.EE : OperationType.PERM);
+			SetOperationButton (!IsShiftPressed ? OperationType.EXP : OperationType.PERM);
 		}
 
 		public void ButtonMr()
@@ -269,7 +268,7 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonMasMenos()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.PLUSMINUS : OperationType.HEX);
+			SetOperationButton (!IsShiftPressed ? OperationType.CHANGESIGN : OperationType.HEX);
 		}
 
 		public void ButtonShift()
@@ -278,8 +277,7 @@ namespace ClassicCalculator.Core
 		}
 
 		/// <summary>
-		/// Sends ENGARROW regardless of shift; it is separate from the ENG and ENGBACK that
-		/// ButtonEng sends.
+		/// Sends ENGARROW regardless of shift, as shift on ButtonEng does.
 		/// </summary>
 		public void ButtonEngBack()
 		{

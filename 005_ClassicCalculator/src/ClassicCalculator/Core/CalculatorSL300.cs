@@ -110,37 +110,37 @@ namespace ClassicCalculator.Core
 
 		public void ButtonAporBdivC()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.ABDIVC : OperationType.PARTIAL);
+			SetOperationButton (!IsShiftPressed ? OperationType.AXBDIVC : OperationType.DDIVC);
 		}
 
 		public void ButtonEng()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.ENG : OperationType.ENGBACK);
+			SetOperationButton (!IsShiftPressed ? OperationType.ENG : OperationType.ENGARROW);
 		}
 
 		public void ButtonGrades()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.GRADES : OperationType.GRADESBACK);
+			SetOperationButton (!IsShiftPressed ? OperationType.GRADES : OperationType.GRADESARROW);
 		}
 
 		public void ButtonOpenPar()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.OPENPAR : OperationType.KLOG2);
+			SetOperationButton (!IsShiftPressed ? OperationType.BRA0 : OperationType.KLOG2);
 		}
 
 		public void ButtonClosePar()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.CLOSEPAR : OperationType.KLOG10);
+			SetOperationButton (!IsShiftPressed ? OperationType.BRA1 : OperationType.KLOG10);
 		}
 
 		public void ButtonMin()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.MMINUS : OperationType.KMINDISPDT);
+			SetOperationButton (!IsShiftPressed ? OperationType.MRMIN : OperationType.KMINDISPDT);
 		}
 
 		public void ButtonMrAdd()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.MRPLUS : OperationType.KMDENS);
+			SetOperationButton (!IsShiftPressed ? OperationType.MRADD : OperationType.KMDENS);
 		}	
 
 		/// <summary>
@@ -198,11 +198,11 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonSqrt()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.SQRT : OperationType.CBRT);
+			SetOperationButton (!IsShiftPressed ? OperationType.SQRT : OperationType.SQRT3);
 		}
 		public void ButtonLog()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.LOG : OperationType.KLOGXBASEY);
+			SetOperationButton (!IsShiftPressed ? OperationType.LOG10 : OperationType.KLOGXBASEY);
 		}					
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonExp()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.EE : OperationType.PERM);
+			SetOperationButton (!IsShiftPressed ? OperationType.EXP : OperationType.PERM);
 		}
 
 		public void ButtonMr()
@@ -245,7 +245,7 @@ namespace ClassicCalculator.Core
 		}
 		public void ButtonMasMenos()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.PLUSMINUS : OperationType.HEX);
+			SetOperationButton (!IsShiftPressed ? OperationType.CHANGESIGN : OperationType.HEX);
 		}
 
 		public void ButtonShift()
@@ -254,8 +254,7 @@ namespace ClassicCalculator.Core
 		}
 
 		/// <summary>
-		/// Sends ENGARROW whatever the shift state; it is separate from ENG and ENGBACK on
-		/// ButtonEng.
+		/// Sends ENGARROW whatever the shift state, as shift on ButtonEng does.
 		/// </summary>
 		public void ButtonEngBack()
 		{

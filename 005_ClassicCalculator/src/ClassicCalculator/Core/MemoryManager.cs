@@ -80,7 +80,8 @@ namespace ClassicCalculator.Core
 		{
 			get
 			{
-				return IsLastDigitNumber || IsLastDigitComma;
+				// A last token such as #BRA0 or #LOG10 ends in a digit but is an operation.
+				return !IsLastOperation && (IsLastDigitNumber || IsLastDigitComma);
 			}
 		}
 

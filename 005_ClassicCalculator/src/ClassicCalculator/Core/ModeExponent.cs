@@ -3,6 +3,7 @@
  * a leading minus, and Value parses the displayed text as an int.
  */
 using System;
+using System.Text;
 
 namespace ClassicCalculator.Core
 {

@@ -1,7 +1,8 @@
 /*
  * The keys the calculator accepts. History strings store operations by member name, as '#' plus
  * the name, so renaming a member changes the stored tokens. Arithmetic and control keys use 100 to
- * 106, the other keys use 1 and 6 to 53, and 43 is unassigned.
+ * 106, the other keys use 1 and 6 to 61, and 43 is unassigned. 54 to 61 are shifted keys of the
+ * models that Calculator does not handle yet.
  */
 namespace ClassicCalculator.Core
 {
@@ -63,6 +64,14 @@ namespace ClassicCalculator.Core
 		RTOP = 51,
 		RTOR = 52,
 		DOUBLECERO = 53,
+		MRCE = 54,
+		KMINDISPDT = 55,
+		KMDENS = 56,
+		KLOG2 = 57,
+		KLOG10 = 58,
+		KLOGXBASEY = 59,
+		PERM = 60,
+		HEX = 61,
 		REMOVE = 106 // no cambiar el número
 	}
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 
-using Android.Util;
 using Android.App;
 using Android.Widget;
 using Android.Content;

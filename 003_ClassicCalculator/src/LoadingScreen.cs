@@ -5,7 +5,6 @@ using Android.Extensions.Helpers;
 using Android.Extensions.MenuDrawer;
 using Android.OS;
 using Android.Support.V4.App;
-using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
 using ClassicCalculator.Core;

@@ -8,11 +8,9 @@ using Android.Extensions;
 using Android.Extensions.Helpers;
 using Android.Extensions.MenuDrawer;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.Gms.Ads;
 using Android.OS;
 using Android.Support.V4.App;
-using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
 using Android.Support.V4.Widget;
@@ -326,12 +324,12 @@ namespace ClassicCalculator
         {
             switch (model)
             {
-                case CasioModel.Model002: return new ActivityM2();
-                case CasioModel.Model003: return new ActivityM3();
-                case CasioModel.Model004: return new ActivityM4();
-                case CasioModel.Model005: return new ActivityM5();
-                case CasioModel.Model006: return new ActivityM6();
-                case CasioModel.Model007: return new ActivityM7();
+                case CasioModel.Andromeda: return new ActivityM2();
+                case CasioModel.Taurus: return new ActivityM3();
+                case CasioModel.Lupus: return new ActivityM4();
+                case CasioModel.Pisces: return new ActivityM5();
+                case CasioModel.Orion: return new ActivityM6();
+                case CasioModel.Virgo: return new ActivityM7();
                 default: return new ActivityM1();
             }
         }

@@ -533,6 +533,21 @@ namespace ClassicCalculator
 			// aapt resource value: 0x7f0200ad
 			public const int settings_background = 2130837677;
 			
+			// aapt resource value: 0x7f0200af
+			public const int ic_action_alert = 2130837679;
+			
+			// aapt resource value: 0x7f0200b0
+			public const int ic_action_attachment = 2130837680;
+			
+			// aapt resource value: 0x7f0200b1
+			public const int ic_action_cast = 2130837681;
+			
+			// aapt resource value: 0x7f0200b2
+			public const int ic_action_chat = 2130837682;
+			
+			// aapt resource value: 0x7f0200b3
+			public const int ic_action_new = 2130837683;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1812,6 +1827,27 @@ namespace ClassicCalculator
 			// aapt resource value: 0x7f070022
 			public const int wrap_content = 2131165218;
 			
+			// aapt resource value: 0x7f0701a6
+			public const int FragmentLeft = 2131165606;
+			
+			// aapt resource value: 0x7f0701a7
+			public const int FragmentRight = 2131165607;
+			
+			// aapt resource value: 0x7f0701a8
+			public const int action_menu = 2131165608;
+			
+			// aapt resource value: 0x7f0701a9
+			public const int btnHeaderSelected = 2131165609;
+			
+			// aapt resource value: 0x7f0701aa
+			public const int description = 2131165610;
+			
+			// aapt resource value: 0x7f0701ab
+			public const int iBtn_add_Icon = 2131165611;
+			
+			// aapt resource value: 0x7f0701ac
+			public const int txt_add_Title = 2131165612;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1849,6 +1885,135 @@ namespace ClassicCalculator
 			}
 			
 			private Integer()
+			{
+			}
+		}
+		
+		public class Layout
+		{
+			
+			// aapt resource value: 0x7f030000
+			public const int CustomizeListMenuAdd = 2130903040;
+			
+			// aapt resource value: 0x7f030001
+			public const int CustomizeListMenuRowTimeline = 2130903041;
+			
+			// aapt resource value: 0x7f030002
+			public const int FragmentMenu = 2130903042;
+			
+			// aapt resource value: 0x7f030003
+			public const int FragmentMenuRightView = 2130903043;
+			
+			// aapt resource value: 0x7f030004
+			public const int HeaderView = 2130903044;
+			
+			// aapt resource value: 0x7f030005
+			public const int LayoutM1 = 2130903045;
+			
+			// aapt resource value: 0x7f030006
+			public const int LayoutM2 = 2130903046;
+			
+			// aapt resource value: 0x7f030007
+			public const int LayoutM3 = 2130903047;
+			
+			// aapt resource value: 0x7f030008
+			public const int LayoutM4 = 2130903048;
+			
+			// aapt resource value: 0x7f030009
+			public const int LayoutM5 = 2130903049;
+			
+			// aapt resource value: 0x7f03000a
+			public const int LayoutM6 = 2130903050;
+			
+			// aapt resource value: 0x7f03000b
+			public const int LayoutM7 = 2130903051;
+			
+			// aapt resource value: 0x7f03000c
+			public const int LoadingScreen = 2130903052;
+			
+			// aapt resource value: 0x7f03000d
+			public const int Settings = 2130903053;
+			
+			// aapt resource value: 0x7f03000e
+			public const int application_selection = 2130903054;
+			
+			// aapt resource value: 0x7f03000f
+			public const int calculator_selection = 2130903055;
+			
+			static Layout()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout()
+			{
+			}
+		}
+		
+		public class Menu
+		{
+			
+			// aapt resource value: 0x7f0c0000
+			public const int main_screen_menu = 2131492864;
+			
+			static Menu()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Menu()
+			{
+			}
+		}
+		
+		public class String
+		{
+			
+			// aapt resource value: 0x7f0a0000
+			public const int InprogressContent = 2131361792;
+			
+			// aapt resource value: 0x7f0a0001
+			public const int InprogressTitle = 2131361793;
+			
+			// aapt resource value: 0x7f0a0002
+			public const int app_contextual_name = 2131361794;
+			
+			// aapt resource value: 0x7f0a0003
+			public const int menu_option1 = 2131361795;
+			
+			// aapt resource value: 0x7f0a0004
+			public const int menu_option2 = 2131361796;
+			
+			// aapt resource value: 0x7f0a0005
+			public const int menu_option3 = 2131361797;
+			
+			// aapt resource value: 0x7f0a0006
+			public const int menu_option4 = 2131361798;
+			
+			// aapt resource value: 0x7f0a0007
+			public const int menu_option5 = 2131361799;
+			
+			// aapt resource value: 0x7f0a0008
+			public const int menu_option6 = 2131361800;
+			
+			// aapt resource value: 0x7f0a0009
+			public const int rate_dialogMessage = 2131361801;
+			
+			// aapt resource value: 0x7f0a000a
+			public const int rate_dialogNo = 2131361802;
+			
+			// aapt resource value: 0x7f0a000b
+			public const int rate_dialogTitle = 2131361803;
+			
+			// aapt resource value: 0x7f0a000c
+			public const int rate_dialogYes = 2131361804;
+			
+			static String()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String()
 			{
 			}
 		}

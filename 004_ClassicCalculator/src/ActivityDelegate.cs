@@ -10,15 +10,11 @@ namespace ClassicCalculator
 	using Android.Net;
 	using Android.Support.V4.App;
 	using Android.Views;
-	using Android.Views.Animations;
 	using Android.Widget;
 	using Android.Extensions;
 	using Android.Extensions.Helpers;
 	using ClassicCalculator.Core;
 	using Android.Content.Res;
-	using ClassicCalculator.Monodroid.Core.Skin;
-	using Java.Lang;
-	using Android.Media;
 
     public class ActivityDelegate : Android.Support.V4.App.Fragment
     {
@@ -131,33 +127,33 @@ namespace ClassicCalculator
 			var format = "0.##############";
 			switch(context.LastOperationType)
 			{
-			case OperationType.Addition:
+			case OperationType.PLUS:
 				return string.Format("{0} + {1} = {2}", 
 				                     context.LastMemory.ToString(format),
 				                     context.LastActualMemory.ToString(format),
 				                     context.ActualMemory.ToString(format)
 				                    );
-			case OperationType.Subtraction:
+			case OperationType.MINUS:
 				return string.Format("{0} - {1} = {2}", 
 				                     context.LastMemory.ToString(format), 
 				                     context.LastActualMemory.ToString(format),
 				                     context.ActualMemory.ToString(format));
-			case OperationType.Division:
+			case OperationType.DIVIDE:
 				return string.Format("{0} / {1} = {2}", 
 				                     context.LastMemory.ToString(format), 
 				                     context.LastActualMemory.ToString(format), 
 				                     context.ActualMemory.ToString(format));
-			case OperationType.Multiplication:
+			case OperationType.MULT:
 				return string.Format("{0} * {1} = {2}", 
 				                     context.LastMemory.ToString(format), 
 				                     context.LastActualMemory.ToString(format), 
 				                     context.ActualMemory.ToString(format));
-			case OperationType.Power:
+			case OperationType.XPOWY:
 				return string.Format("{0} POW {1} = {2}", 
 				                     context.LastMemory.ToString(format), 
 				                     context.LastActualMemory.ToString(format), 
 				                     context.ActualMemory.ToString(format));
-			case OperationType.PowerInv:
+			case OperationType.XPOW1DIVY:
 				return string.Format("{0} POW (1/{1}) = {2}", 
 				                     context.LastMemory.ToString(format), 
 				                     context.LastActualMemory.ToString(format), 
@@ -175,22 +171,22 @@ namespace ClassicCalculator
 
 		/// <summary>
 		/// The history gets a line only when the previous operation is one of the six binary
-		/// operators and the current operation is not Equal. Anything else writes nothing.
+		/// operators and the current operation is not RESULT (=). Anything else writes nothing.
 		/// </summary>
 		public bool OpertationWrites (MemoryListContext context)
 		{
-			if (context.OperationType == OperationType.Equal)
+			if (context.OperationType == OperationType.RESULT)
 			{
 				return false;
 			}
 			switch(context.LastOperationType)
 			{
-			case OperationType.Addition:
-			case OperationType.Subtraction:
-			case OperationType.Division:
-			case OperationType.Multiplication:
-			case OperationType.Power:
-			case OperationType.PowerInv:
+			case OperationType.PLUS:
+			case OperationType.MINUS:
+			case OperationType.DIVIDE:
+			case OperationType.MULT:
+			case OperationType.XPOWY:
+			case OperationType.XPOW1DIVY:
 				return true;
 			default:
 				return false;

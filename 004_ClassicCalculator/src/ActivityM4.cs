@@ -79,8 +79,6 @@ namespace ClassicCalculator {
 			    new ButtonAction(Monodroid.Core.Resource.Id.m4_btnComma, true, calculator.ButtonComma),
 			    new ButtonAction(Monodroid.Core.Resource.Id.m4_btnEqual, true, calculator.ButtonIgual),
 
-			    new ButtonAction(Monodroid.Core.Resource.Id.m4_btnMPlus, true, calculator.ButtonMrAdd),
-
 			    new ButtonAction(Monodroid.Core.Resource.Id.m4_btnSqrt, true, calculator.ButtonSqrt),
 
 			    new ButtonAction(Monodroid.Core.Resource.Id.m4_btnMr, true, calculator.ButtonMr),

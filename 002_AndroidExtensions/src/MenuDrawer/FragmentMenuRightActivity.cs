@@ -9,7 +9,6 @@ using Android.Support.V4.App;
 using Android.Support.V4.View;
  
 
-using File = Java.IO.File;
 using Uri = Android.Net.Uri;
   
 
@@ -87,7 +86,7 @@ namespace Android.Extensions.MenuDrawer
         public virtual void ClearOperations()
         {
             mDrawerListRight.Adapter = null;
-            listOperations = new List<NavigationMenuItem>() { new NavigationMenuItem("dsadsadsa") };
+            listOperations = new List<NavigationMenuItem>();
             mDrawerListRightAdapter = new NavigationAdapter(this, listOperations, itmRightContext,
                 (int position, View convertView, ViewGroup parent) =>
                 {

@@ -159,6 +159,7 @@ namespace ClassicCalculator
 			ConfigureCheck(chkKeyMarked, StaticVars.isKeyMarked);
 			ConfigureCheck(chkSound, StaticVars.isSound);
 			seekVibrationTime.Progress = StaticVars.VibrationTime;
+			seekVibrationTime.Enabled = StaticVars.isVibrate;
 			// The bar holds the model's display font size plus the user offset; with a base of 30
 			// and an offset of -5 the bar shows 25.
 			seekFontSize.Progress = (int)StaticVars.ActualDataValues.DISPLAY_FONT_SIZE + StaticVars.FontSize;

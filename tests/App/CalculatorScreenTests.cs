@@ -48,7 +48,7 @@ namespace ClassicCalculator.Tests.App
 		public void MPlusAddsOnce()
 		{
 			var phone = Start(0);
-			Main(phone).ShowFragment(CasioModel.Lupus);
+			MainActivityOf(phone).ShowFragment(CasioModel.Lupus);
 			Android.Host.RunPending();
 			phone.Send("tap m4_btn5");
 			Assert.Contains("m4_pantalla: 5.", Type(phone, "m4_btnMPlus", "m4_btnC", "m4_btnMr"));
@@ -90,15 +90,15 @@ namespace ClassicCalculator.Tests.App
 		}
 
 		[Fact]
-		public void AudioPlayerLoopsUntilStoppedAndSkipsAMissingAsset()
+		public async System.Threading.Tasks.Task AudioPlayerLoopsUntilStoppedAndSkipsAMissingAsset()
 		{
 			var phone = Start();
 			var player = AudioPlayer.Instance;
-			player.StartAsync(phone.Activity, "DS-DIGI.TTF", true).Wait();
+			await player.StartAsync(phone.Activity, "DS-DIGI.TTF", true);
 			Assert.True(player.IsPlaying);
 			player.Stop();
 			Assert.False(player.IsPlaying);
-			player.StartAsync(phone.Activity, "missing.mp3").Wait();
+			await player.StartAsync(phone.Activity, "missing.mp3");
 			Assert.False(player.IsPlaying);
 		}
 	}

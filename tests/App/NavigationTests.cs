@@ -14,7 +14,7 @@ namespace ClassicCalculator.Tests.App
 			Assert.Contains("[5] <selection_calculator_m7>", screen);
 			Assert.DoesNotContain("[6] <selection", screen);
 			Assert.Contains("drawer FragmentLeft: open, locked", screen);
-			Assert.False(Main(phone).IsEnabledMenuDrawer);
+			Assert.False(MainActivityOf(phone).IsEnabledMenuDrawer);
 		}
 
 		[Fact]
@@ -25,7 +25,7 @@ namespace ClassicCalculator.Tests.App
 			phone.Send("item calculator_selection_gridview 0");
 			string Menu(int position)
 			{
-				if (!Main(phone).IsMenuLeftOpen) phone.Send("option home");
+				if (!MainActivityOf(phone).IsMenuLeftOpen) phone.Send("option home");
 				return phone.Send("item FragmentLeft " + position);
 			}
 
@@ -115,14 +115,14 @@ namespace ClassicCalculator.Tests.App
 		public void RateDialogCountsRunsAndNoPostponesIt()
 		{
 			var phone = Start(0);
-			Main(phone).RateAppDialog();
+			MainActivityOf(phone).RateAppDialog();
 			Assert.Contains("[dialog] Rate Classic Calculator", phone.Screen());
 			Assert.Equal(1, Saved(phone, "SettingsAppRunned", typeof(int)));
 			phone.Send("dialog Later");
 			Assert.Equal(16, Saved(phone, "SettingsAppNextRate", typeof(int)));
 			Assert.Equal(false, Saved(phone, "SettingsAppIsRated", typeof(bool)));
 
-			Main(phone).RateAppDialog();
+			MainActivityOf(phone).RateAppDialog();
 			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.casiom1", phone.Send("dialog Rate now"));
 			Assert.Equal(true, Saved(phone, "SettingsAppIsRated", typeof(bool)));
 		}
@@ -131,7 +131,7 @@ namespace ClassicCalculator.Tests.App
 		public void PreviousModelStepsBackAndShowsIt()
 		{
 			var phone = Start(0);
-			Main(phone).MenuPreviousModel();
+			MainActivityOf(phone).MenuPreviousModel();
 			Android.Host.RunPending();
 			Assert.Equal(CasioModel.Virgo, StaticVarsBase.model);
 			Assert.Contains("m7_pantalla", phone.Screen());

@@ -26,7 +26,7 @@ namespace ClassicCalculator.Tests.App
 			return phone;
 		}
 
-		protected static MainActivity Main(Phone phone)
+		protected static MainActivity MainActivityOf(Phone phone)
 		{
 			return (MainActivity)phone.Activity;
 		}

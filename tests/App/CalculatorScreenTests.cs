@@ -76,8 +76,7 @@ namespace ClassicCalculator.Tests.App
 		public void KeyMarkingFlashesTheKeyAndVibrationAsksForItsTime()
 		{
 			var phone = Start(0);
-			phone.Send("option home");
-			phone.Send("item FragmentLeft 4");
+			Menu(phone, 4);
 			phone.Send("tap btnChkKeyMarked");
 			phone.Send("tap btnChkVibrate");
 			phone.Send("back");

@@ -23,26 +23,21 @@ namespace ClassicCalculator.Tests.App
 			var phone = Start();
 			Assert.Contains("toast: Menu is disabled until any calculator selected...", phone.Send("item FragmentLeft 4"));
 			phone.Send("item calculator_selection_gridview 0");
-			string Menu(int position)
-			{
-				if (!MainActivityOf(phone).IsMenuLeftOpen) phone.Send("option home");
-				return phone.Send("item FragmentLeft " + position);
-			}
 
-			Assert.Contains("== Select your calculator ==", Menu(1));
+			Assert.Contains("== Select your calculator ==", Menu(phone, 1));
 			phone.Send("back");
 			phone.Send("back");
-			Menu(2);
+			Menu(phone, 2);
 			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.classic3deye", phone.Send("tap img_app_1"));
-			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.casiom1", Menu(3));
+			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.casiom1", Menu(phone, 3));
 			Assert.Equal(true, Saved(phone, "SettingsAppIsRated", typeof(bool)));
-			Assert.Contains("btnChkVibrate: <interrupt_off>", Menu(4));
+			Assert.Contains("btnChkVibrate: <interrupt_off>", Menu(phone, 4));
 			phone.Send("back");
-			var screen = Menu(5);
+			var screen = Menu(phone, 5);
 			Assert.Contains("(full screen)", screen);
 			Assert.Contains("toast: Full screen enabled, slide from left to show menu", screen);
 			Assert.Equal(true, Saved(phone, "SettingsFullscreen", typeof(bool)));
-			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.casiom1full", Menu(6));
+			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.casiom1full", Menu(phone, 6));
 			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.casiom1full", phone.Send("tap m1_lblFullVersion"));
 		}
 
@@ -68,8 +63,7 @@ namespace ClassicCalculator.Tests.App
 		public void SettingsToggleSaveAndComeBack()
 		{
 			var phone = Start(0);
-			phone.Send("option home");
-			var screen = phone.Send("item FragmentLeft 4");
+			var screen = Menu(phone, 4);
 			Assert.Contains("seekVibrationTime: 1/5 (disabled)", screen);
 			Assert.Contains("seekFontSize: 40/100", screen);
 			screen = Type(phone, "btnChkAllways", "btnChkSound", "btnChkKeyMarked", "btnChkVibrate");
@@ -85,8 +79,7 @@ namespace ClassicCalculator.Tests.App
 			Assert.Equal(50, phone.Activity.FindViewById<Android.Widget.TextView>(Resource.Id.m1_pantalla).TextSize);
 
 			phone = Start(0);
-			phone.Send("option home");
-			screen = phone.Send("item FragmentLeft 4");
+			screen = Menu(phone, 4);
 			Assert.Contains("btnChkAllways: <interrupt_off>", screen);
 			Assert.Contains("btnChkVibrate: <interrupt_on>", screen);
 			Assert.Contains("seekVibrationTime: 3/5", screen);
@@ -101,11 +94,9 @@ namespace ClassicCalculator.Tests.App
 			phone.Send("item calculator_selection_gridview 3");
 			phone.Send("option home");
 			Assert.Contains("drawer FragmentLeft: closed", phone.Send("back"));
-			phone.Send("option home");
-			phone.Send("item FragmentLeft 4");
+			Menu(phone, 4);
 			Assert.Contains("m5_pantalla", phone.Send("back"));
-			phone.Send("option home");
-			phone.Send("item FragmentLeft 1");
+			Menu(phone, 1);
 			Assert.Contains("drawer FragmentLeft: closed", phone.Send("back"));
 			Assert.Contains("m5_pantalla", phone.Send("back"));
 			Assert.Contains("finished", phone.Send("back"));

@@ -31,6 +31,13 @@ namespace ClassicCalculator.Tests.App
 			return (MainActivity)phone.Activity;
 		}
 
+		/// <summary>Opens the left drawer unless it is open, then taps its entry at that position.</summary>
+		protected static string Menu(Phone phone, int position)
+		{
+			if (!MainActivityOf(phone).IsMenuLeftOpen) phone.Send("option home");
+			return phone.Send("item FragmentLeft " + position);
+		}
+
 		protected static object Saved(Phone phone, string key, Type type)
 		{
 			return AndroidHelper.LoadPreference(phone.Activity, key, type, 0);

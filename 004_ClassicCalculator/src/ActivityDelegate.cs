@@ -486,6 +486,7 @@ namespace ClassicCalculator
 
 		public async void PlaySound()
 		{
+			await AudioPlayer.Instance.StartAsync(Activity, "Sound" + StaticVarsBase.DefaultSound + ".mp3");
 		}
 
 		public void PlayKeyEffects ()

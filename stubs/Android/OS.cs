@@ -58,13 +58,15 @@ namespace Android.Graphics
 namespace Android.Media
 {
 	/// <summary>
-	/// No sound is made here; the player keeps Android's states (idle, initialized, prepared,
-	/// started, stopped, released) and throws IllegalStateException for a call made in the wrong one.
+	/// No sound is made here: a start records a "sound:" event instead. The player keeps Android's
+	/// states (idle, initialized, prepared, started, stopped, released) and throws
+	/// IllegalStateException for a call made in the wrong one.
 	/// </summary>
 	public class MediaPlayer : Java.Lang.Object
 	{
 		enum State { Idle, Initialized, Prepared, Started, Stopped, End }
 		State state = State.Idle;
+		string source;
 
 		public bool Looping { get; set; }
 		public bool IsPlaying { get { Check(State.Idle, State.Initialized, State.Prepared, State.Started, State.Stopped); return state == State.Started; } }
@@ -78,8 +80,9 @@ namespace Android.Media
 		/// <summary>Returns a prepared player for a known resource, or null as Android does.</summary>
 		public static MediaPlayer Create(Content.Context context, int resId)
 		{
-			if (Host.FindNameOf("Raw", resId) == null) return null;
-			return new MediaPlayer { state = State.Prepared };
+			var name = Host.FindNameOf("Raw", resId);
+			if (name == null) return null;
+			return new MediaPlayer { state = State.Prepared, source = name };
 		}
 
 		public void Reset() { Check(State.Idle, State.Initialized, State.Prepared, State.Started, State.Stopped); state = State.Idle; Looping = false; }
@@ -89,11 +92,13 @@ namespace Android.Media
 			Check(State.Idle);
 			if (fd == null || !System.IO.File.Exists(fd.Path)) throw new Java.IO.IOException("no data source");
 			state = State.Initialized;
+			source = System.IO.Path.GetFileName(fd.Path);
 			return Task.CompletedTask;
 		}
 
 		public void Prepare() { Check(State.Initialized, State.Stopped); state = State.Prepared; }
-		public void Start() { Check(State.Prepared, State.Started); state = State.Started; }
+		/// <summary>Records the sound that a phone would play now.</summary>
+		public void Start() { Check(State.Prepared, State.Started); state = State.Started; Host.Log("sound: " + source); }
 		public void Stop() { Check(State.Prepared, State.Started, State.Stopped); state = State.Stopped; }
 		public void Release() { state = State.End; }
 	}

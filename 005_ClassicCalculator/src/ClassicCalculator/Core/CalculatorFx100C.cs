@@ -265,7 +265,7 @@ namespace ClassicCalculator.Core
 		
 		public void Button1divX()
 		{
-			SetOperationButton (!IsShiftPressed ? OperationType.KMINDISPDT : OperationType.MRCE);
+			SetOperationButton (!IsShiftPressed ? OperationType.ONEDIVX : OperationType.MRCE);
 		}
 		public void ButtonEngFlecha()
 		{

@@ -37,10 +37,12 @@ namespace ClassicCalculator.Core
 
 		public void ButtonTaxMinus()
 		{
+			ShowMessageNotImplemented();
 		}
 
 		public void ButtonTaxPlus()
 		{
+			ShowMessageNotImplemented();
 		}
 
 		public void ButtonPercent()

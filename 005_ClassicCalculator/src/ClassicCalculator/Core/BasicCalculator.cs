@@ -508,7 +508,7 @@ namespace ClassicCalculator.Core
 				return "-E-";
 			}
 
-			return memoryManager.ToString();
+			return NumberConversionHelper.ConvertDoubleToString(ActualValue);
 		}
 
 		public void Reset()

@@ -182,14 +182,15 @@ namespace Android.Support.V4.Widget
 		public void OpenDrawer(int gravity) { OpenDrawer(Drawer(gravity)); }
 		public void CloseDrawer(int gravity) { CloseDrawer(Drawer(gravity)); }
 
+		/// <summary>The listener hears of it after the current event, as when a slide ends.</summary>
 		public void OpenDrawer(View drawer)
 		{
-			if (open.Add(drawer)) listener?.OnDrawerOpened(drawer);
+			if (open.Add(drawer)) Host.Post(() => listener?.OnDrawerOpened(drawer));
 		}
 
 		public void CloseDrawer(View drawer)
 		{
-			if (open.Remove(drawer)) listener?.OnDrawerClosed(drawer);
+			if (open.Remove(drawer)) Host.Post(() => listener?.OnDrawerClosed(drawer));
 		}
 
 		public void SetDrawerListener(IDrawerListener listener) { this.listener = listener; }

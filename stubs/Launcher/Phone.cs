@@ -160,6 +160,7 @@ namespace Launcher
 				if (view is TextView t) text.AppendLine(string.Format("{0}{1}: {2}", indent, name, t.Text));
 				else if (view is SeekBar s) text.AppendLine(string.Format("{0}{1}: {2}/{3}{4}", indent, name, s.Progress, s.Max, s.Enabled ? "" : " (disabled)"));
 				else if (view.BackgroundResource != 0) text.AppendLine(string.Format("{0}{1}: <{2}>", indent, name, Host.FindNameOf("Drawable", view.BackgroundResource)));
+				else if (view is ImageView image && !(view is ImageButton)) text.AppendLine(string.Format("{0}{1}: <{2}>", indent, name, Host.FindNameOf("Drawable", image.ImageResource)));
 			}
 			if (view is ViewGroup group)
 				for (int i = 0; i < group.ChildCount; i++)

@@ -17,13 +17,16 @@ namespace ClassicCalculator.Tests.App
 			Assert.Contains("toast: Andromeda skin launched.", screen);
 			Assert.DoesNotContain("[dialog]", screen);
 			Assert.Equal(CasioModel.Andromeda, Saved(phone, "SettingsActualModel", typeof(CasioModel)));
+			Assert.Contains("m2_pantalla: 0.125", Type(phone, "m2_btn8", "m2_btnUnoDivX"));
 		}
 
 		[Fact]
 		public void KeysShowTheResult()
 		{
 			var phone = Start(2);
-			Assert.Contains("m3_pantalla: 19.", Type(phone, "m3_btn1", "m3_btn2", "m3_btnPlus", "m3_btn7", "m3_btnEqual"));
+			var screen = Type(phone, "m3_btn1", "m3_btn2", "m3_btnPlus", "m3_btn7", "m3_btnEqual");
+			Assert.Contains("m3_pantalla: 19.", screen);
+			Assert.DoesNotContain("sound:", screen);
 		}
 
 		[Fact]
@@ -60,6 +63,9 @@ namespace ClassicCalculator.Tests.App
 			var phone = Start(0);
 			Assert.Contains("[dialog] In progress: This function is still in development. [OK]", phone.Send("tap m1_btnAbreParentesis"));
 			Assert.DoesNotContain("[dialog]", phone.Send("dialog OK"));
+			Menu(phone, 1);
+			phone.Send("item calculator_selection_gridview 2");
+			Assert.Contains("[dialog] In progress", phone.Send("tap m3_btnTaxPlus"));
 		}
 
 		[Fact]
@@ -73,15 +79,18 @@ namespace ClassicCalculator.Tests.App
 		}
 
 		[Fact]
-		public void KeyMarkingFlashesTheKeyAndVibrationAsksForItsTime()
+		public void KeyMarkingFlashesTheKeyVibrationAsksForItsTimeAndSoundPlays()
 		{
 			var phone = Start(0);
 			Menu(phone, 4);
 			phone.Send("tap btnChkKeyMarked");
 			phone.Send("tap btnChkVibrate");
+			phone.Send("tap btnChkSound");
 			phone.Send("back");
 			var key = phone.Activity.FindViewById<ImageButton>(Resource.Id.m1_btn1);
-			Assert.Contains("vibrate: 25 ms", phone.Send("press m1_btn1"));
+			var screen = phone.Send("press m1_btn1");
+			Assert.Contains("vibrate: 25 ms", screen);
+			Assert.Contains("sound: Sound1.mp3", screen);
 			Assert.Equal(1, key.ImageAlpha);
 			Assert.Equal(Android.Graphics.Color.Black, key.BackgroundColor);
 			phone.Send("release m1_btn1");

@@ -27,13 +27,15 @@ namespace ClassicCalculator.Tests.App
 			Assert.Contains("== Select your calculator ==", Menu(phone, 1));
 			phone.Send("back");
 			phone.Send("back");
-			Menu(phone, 2);
+			var screen = Menu(phone, 2);
+			Assert.Contains("== Classic Calculator: Select app ==", screen);
+			Assert.Contains("img_app_1: <>", screen);
 			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.classic3deye", phone.Send("tap img_app_1"));
 			Assert.Contains("opened: android.intent.action.VIEW market://details?id=com.wellavel.casiom1", Menu(phone, 3));
 			Assert.Equal(true, Saved(phone, "SettingsAppIsRated", typeof(bool)));
 			Assert.Contains("btnChkVibrate: <interrupt_off>", Menu(phone, 4));
 			phone.Send("back");
-			var screen = Menu(phone, 5);
+			screen = Menu(phone, 5);
 			Assert.Contains("(full screen)", screen);
 			Assert.Contains("toast: Full screen enabled, slide from left to show menu", screen);
 			Assert.Equal(true, Saved(phone, "SettingsFullscreen", typeof(bool)));

@@ -89,6 +89,7 @@ namespace ClassicCalculator.Tests.Engine
 			calc.SetNumber(2); calc.SetOperation(OperationType.PLUS); calc.SetNumber(3);
 			calc.SetOperation(OperationType.MULT); calc.SetNumber(4);
 			Assert.Equal(14, calc.ActualValue);
+			Assert.Equal("14", calc.ToString());
 			calc.SetOperation(OperationType.AC);
 			calc.SetNumber(2); calc.SetOperation(OperationType.MULT); calc.SetOperation(OperationType.BRA0); calc.SetNumber(3);
 			calc.SetOperation(OperationType.PLUS); calc.SetNumber(4); calc.SetOperation(OperationType.BRA1);

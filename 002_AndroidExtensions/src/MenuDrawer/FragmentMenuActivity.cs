@@ -217,7 +217,7 @@ namespace Android.Extensions.MenuDrawer
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
-            if (CanClickBar)
+            if (!CanClickBar)
                 return false;
 
             if (mDrawerToggle.OnOptionsItemSelected(item))

@@ -90,7 +90,7 @@ namespace Android.Extensions.MenuDrawer
             mDrawerListRightAdapter = new NavigationAdapter(this, listOperations, itmRightContext,
                 (int position, View convertView, ViewGroup parent) =>
                 {
-                    convertView = LayoutInflater.Inflate(ResourceLayoutMenuItemLeft, null);
+                    convertView = LayoutInflater.Inflate(ResourceLayoutMenuItemRight, null);
                     convertView.Tag = listOperations[position];
                     return convertView;
                 });

@@ -39,7 +39,7 @@ namespace ClassicCalculator
                 {
                     AdLoadedAction = () => { if (interstitial.IsLoaded) interstitial.Show(); },
                     AdFailedToLoadAction = (s) => { IsFinished = true; CheckFinished(); },
-                    AdClosed = () => IsFinished = true
+                    AdClosed = () => { IsFinished = true; if (IsResumed) CheckFinished(); }
                 }
             };
             interstitial.LoadAd(GetAdRequest(true));
@@ -59,7 +59,7 @@ namespace ClassicCalculator
 
         public void FinishLoading()
         {
-            progressDialog.Hide();
+            progressDialog.Dismiss();
             (Activity as MainActivity).StartApp();
         }
 

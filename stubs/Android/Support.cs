@@ -18,6 +18,8 @@ namespace Android.Support.V4.App
 		public FragmentActivity Activity { get; internal set; }
 		public View View { get; internal set; }
 		public string Tag { get; internal set; }
+		/// <summary>True from the end of OnResume until OnPause.</summary>
+		public bool IsResumed { get; internal set; }
 		internal int ContainerId;
 
 		public virtual void OnCreate(Bundle savedInstanceState) { }
@@ -55,6 +57,7 @@ namespace Android.Support.V4.App
 			var container = (ViewGroup)activity.FindViewById(containerId);
 			foreach (var old in added.Where(f => f.ContainerId == containerId).ToList())
 			{
+				old.IsResumed = false;
 				old.OnPause();
 				if (old.View != null) container.RemoveView(old.View);
 				old.OnDestroyView();
@@ -74,6 +77,7 @@ namespace Android.Support.V4.App
 			}
 			fragment.OnActivityCreated(null);
 			fragment.OnResume();
+			fragment.IsResumed = true;
 		}
 	}
 

@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+using Android.Helpers;
 using ClassicCalculator.Core;
 using Xunit;
 
@@ -25,6 +27,21 @@ namespace ClassicCalculator.Tests.Engine
 			calc.ButtonC(); calc.ButtonMr();
 			Assert.Equal("8.", calc.ToString());
 			Assert.Equal(8m, calc.MR);
+		}
+
+		[Fact]
+		public void DisplayFormsKeepTheirDigitsAndSign()
+		{
+			var calc = new CalculatorFx82SX();
+			calc.Button1(); calc.Button2(); calc.Button3(); calc.Button4(); calc.Button5(); calc.Button6(); calc.Button7(); calc.Button8(); calc.Button9(); calc.Button0();
+			calc.ButtonEngBack(); calc.ButtonEngBack();
+			Assert.Equal("1234567.89", calc.ToString());
+			calc.ButtonAC();
+			calc.Button1(); calc.ButtonDivide(); calc.Button3(); calc.ButtonIgual(); calc.ButtonMasMenos(); calc.ButtonShift(); calc.ButtonAporBdivC();
+			Assert.Equal("1?-3", calc.ToString());
+			calc.ButtonAC();
+			calc.Button0(); calc.ButtonComma(); calc.Button5(); calc.ButtonMasMenos(); calc.ButtonHms();
+			Assert.Equal("0@-30@0", calc.ToString());
 		}
 	}
 
@@ -77,6 +94,9 @@ namespace ClassicCalculator.Tests.Engine
 			calc.ButtonAC();
 			calc.Button1(); calc.ButtonComma(); calc.Button5(); calc.ButtonComma(); calc.Button2();
 			Assert.Equal("1.52", calc.ToString());
+			calc.ButtonAC();
+			calc.Button1(); calc.ButtonComma(); calc.OperationDeleteDigit(); calc.ButtonComma(); calc.Button5();
+			Assert.Equal("1.5", calc.ToString());
 		}
 	}
 
@@ -97,6 +117,17 @@ namespace ClassicCalculator.Tests.Engine
 		}
 
 		[Fact]
+		public void DecimalsAndSineInDegrees()
+		{
+			var calc = new AdvancedCalculator();
+			calc.SetNumber(1); calc.SetOperation(OperationType.COMMA); calc.SetNumber(5);
+			Assert.Equal(1.5, calc.ActualValue);
+			calc.SetOperation(OperationType.AC);
+			calc.SetNumber(3); calc.SetNumber(0); calc.SetOperation(OperationType.SIN);
+			Assert.Equal(0.5, calc.ActualValue, 12);
+		}
+
+		[Fact]
 		public void ErrorStateBlocksInputUntilAC()
 		{
 			var calc = new AdvancedCalculator { HasErrorState = true };
@@ -105,6 +136,26 @@ namespace ClassicCalculator.Tests.Engine
 			Assert.Equal("", calc.ActualHistory ?? "");
 			calc.SetOperation(OperationType.AC);
 			Assert.False(calc.HasErrorState);
+		}
+	}
+
+	public class HelperTests
+	{
+		[Fact(Timeout = 10000)]
+		public async Task FractionPartsAndLogarithm()
+		{
+			var parts = await Task.Run(() => new[] { OperationHelper.ConvertDecimalFixed(3.25, 0), OperationHelper.ConvertDecimalFixed(3.25, 1) });
+			Assert.Equal(new long[] { 13, 4 }, parts);
+			Assert.Equal(2, OperationHelper.Log10(100), 12);
+		}
+
+		[Fact]
+		public void LabelsAndExponentDigits()
+		{
+			Assert.Equal("√^3(", OperationType.SQRT3.ToCellUnderstanable());
+			var exponent = new ModeExponent(null);
+			exponent.Add(1); exponent.Add(2);
+			Assert.Equal(12, exponent.Value);
 		}
 	}
 }

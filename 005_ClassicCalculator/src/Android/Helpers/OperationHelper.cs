@@ -23,8 +23,8 @@ namespace Android.Helpers
 
         public static long ConvertDecimalFixed(double number, int id)
         {
-            long a = (long)(number * DecimalLength(number));
-            long b = DecimalLength(number);
+            long a = (long)Math.Round(number * Math.Pow(10, DecimalLength(number)));
+            long b = (long)Math.Pow(10, DecimalLength(number));
             long c = MCD(a, b);
             long d = 0;
 
@@ -34,7 +34,7 @@ namespace Android.Helpers
                 a /= d;
                 b /= d;
                 d = MCD(a, b);
-            } while (c != d);
+            } while (d != 1);
 
             switch (id)
             {
@@ -98,7 +98,7 @@ namespace Android.Helpers
         }
         public static double Log10(double number)
         {
-            return Math.Log(number);
+            return Math.Log10(number);
         }
         public static double Log10(double number, int logBase)
         {
@@ -217,10 +217,10 @@ namespace Android.Helpers
         {
             // Rounds to whole seconds before splitting, and Math.Abs keeps minutes and seconds
             // non-negative. For example, 12.5125 gives 45045 seconds, then 12 degrees, 30 minutes
-            // and 45 seconds.
+            // and 45 seconds. With 0 degrees they keep the sign instead: -0.5 gives 0, -30 and 0.
             int totalSeconds = (int)Math.Round(degrees * 3600);
             int newDegrees = (int)(totalSeconds / 3600);
-            totalSeconds = (int)Math.Abs(totalSeconds % 3600);
+            totalSeconds = (int)(newDegrees != 0 ? Math.Abs(totalSeconds % 3600) : totalSeconds % 3600);
             int newMinutes = (int)(totalSeconds / 60);
             totalSeconds %= 60;
 

@@ -41,8 +41,8 @@ namespace ClassicCalculator.Core
 			}
 
             // These keys skip the base steps: there is no CanAddOperation veto, no leading-zero
-            // rule and no Refresh call. The bar is always added, even to an empty history, so
-            // COMMA here writes '|#COMMA' rather than a decimal separator.
+            // rule and no Refresh call. The bar is always added, even to an empty history. COMMA
+            // goes to the base, which writes the decimal separator.
             switch (operation)
             {
                 case OperationType.POW2:
@@ -66,7 +66,6 @@ namespace ClassicCalculator.Core
                 case OperationType.FACTORIAL:
                 case OperationType.RND:
                 case OperationType.RAN:
-                case OperationType.COMMA:
                 case OperationType.ENGARROW:
                 case OperationType.EXP:
                 case OperationType.SD:
@@ -83,6 +82,7 @@ namespace ClassicCalculator.Core
                 case OperationType.MODE:
                     break;
 
+                case OperationType.COMMA:
                 default:
 					base.SetOperation(operation);
                     break;
@@ -90,17 +90,18 @@ namespace ClassicCalculator.Core
         }
 
 		/// <summary>
-		/// Math.Sin and Math.Cos take radians. Bracket tokens that reach this overload pass the
-		/// running value through unchanged.
+		/// Math.Sin and Math.Cos take radians, so the running value is converted from ActualMode
+		/// first, and the inverse functions convert their result back. Bracket tokens that reach
+		/// this overload pass the running value through unchanged.
 		/// </summary>
 		public override double OperateData(OperationType operation, double memory)
 		{
 			switch (operation)
 			{
-				case OperationType.SIN: return Math.Sin(memory);
-				case OperationType.COS: return Math.Cos(memory);
-				case OperationType.SINMIN1: return OperationHelper.Pi();
-				case OperationType.COSMIN1: return memory;
+				case OperationType.SIN: return Math.Sin(NumberConversionHelper.ConvertNumber(ActualMode, MathematicalMode.Rad, memory));
+				case OperationType.COS: return Math.Cos(NumberConversionHelper.ConvertNumber(ActualMode, MathematicalMode.Rad, memory));
+				case OperationType.SINMIN1: return NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, ActualMode, Math.Asin(memory));
+				case OperationType.COSMIN1: return NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, ActualMode, Math.Acos(memory));
 
 				case OperationType.BRA0:
 				case OperationType.BRA1:

@@ -194,7 +194,7 @@ namespace ClassicCalculator.Core
             this.MAX_DIGITS = maxDigits;
             this.ActualMemory = "0";
             this.parentesisOperarion = OperationType.NONE;
-            this.rnd = new Random(30);
+            this.rnd = new Random();
             this.Reset(false, 0.0, 0, 0);
         }
         public bool IsSdMode { get; set; }
@@ -394,8 +394,8 @@ namespace ClassicCalculator.Core
         /// <summary>
         /// Builds the display text. Error shows "-E-", then degree-minute-second, fraction, a-b/c
         /// and engineering forms take precedence in that order, and plain entry is the fallback.
-        /// Long entries are then cut to MAX_DIGITS, and a trailing '.' is added when the entry has
-        /// no decimal point.
+        /// Long plain entries are then cut to MAX_DIGITS, and a trailing '.' is added when the entry
+        /// has no decimal point.
         /// </summary>
         public override string ToString()
         {
@@ -445,16 +445,18 @@ namespace ClassicCalculator.Core
             }
             // Counts digits only, e.g. "-1.25" counts 3. With MAX_DIGITS 10 and "123456789012",
             // the cut length is min(min(10, 12), 12) = 10, plus one each if the text has a minus
-            // sign or a point, so the display becomes "1234567890" and then "1234567890.".
+            // sign or a point, so the display becomes "1234567890" and then "1234567890.". Only
+            // the plain entry is cut; fraction, a-b/c and engineering forms are shown whole.
             int length = this._actualMemory.Replace(".", string.Empty).Replace("-", string.Empty).Length;
-            if (length >= this.MAX_DIGITS && !this._isParOpened)
+            if (length >= this.MAX_DIGITS && !this._isParOpened && !this._isFraction && !this._isAporBdivC && !this.IsEngMode)
             {
                 int num2 = Math.Min(Math.Min(this.MAX_DIGITS, text.Length), length) + ((!text.Contains("-")) ? 0 : 1) + ((!text.Contains(".")) ? 0 : 1);
                 text = text.Substring(0, num2);
             }
-            // A calculator display always shows a point, so whole numbers get a trailing '.'; in
-            // a-b/c mode one is also added when the current value prints without a point.
-            if (!this._isDecimalActive)
+            // A calculator display always shows a point, so whole numbers get a trailing '.',
+            // unless the engineering form already shows one; in a-b/c mode one is also added when
+            // the current value prints without a point.
+            if (!this._isDecimalActive && !(this.IsEngMode && text.Contains(".")))
             {
                 text += ".";
             }
@@ -575,6 +577,7 @@ namespace ClassicCalculator.Core
             if (!this._isShiftPressed && this._actualMemory.Length > 0)
             {
                 this._actualMemory = this._actualMemory.Substring(0, this._actualMemory.Length - 1);
+                this.CheckDecimalActive();
             }
             if (this._actualMemory.Length == 0)
             {

@@ -26,10 +26,10 @@ namespace ClassicCalculator.Core
 			operations.Add (new Tuple<OperationType, string> (OperationType.SINMIN1, "SINMIN1("));
 			operations.Add (new Tuple<OperationType, string> (OperationType.PI, "π"));
 			operations.Add (new Tuple<OperationType, string> (OperationType.COSMIN1, "COSMIN1("));
-			operations.Add (new Tuple<OperationType, string> (OperationType.SQRT, "√^3("));
+			operations.Add (new Tuple<OperationType, string> (OperationType.SQRT, "√("));
 			operations.Add (new Tuple<OperationType, string> (OperationType.TAN, "TAN("));
 			operations.Add (new Tuple<OperationType, string> (OperationType.TANMIN1, "TANMIN1("));
-			operations.Add (new Tuple<OperationType, string> (OperationType.SQRT3, "TANMIN1("));
+			operations.Add (new Tuple<OperationType, string> (OperationType.SQRT3, "√^3("));
 			operations.Add (new Tuple<OperationType, string> (OperationType.COS, "COS("));
 			operations.Add (new Tuple<OperationType, string> (OperationType.SIN, "SEN("));
 		}

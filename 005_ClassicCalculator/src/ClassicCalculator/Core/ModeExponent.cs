@@ -53,7 +53,7 @@ namespace ClassicCalculator.Core
 		{
 			this.Next();
 
-			this.value.ReplaceAt(this.Index, Convert.ToChar(numero));
+			this.value = this.value.PadRight(this.Index + 1).ReplaceAt(this.Index, Convert.ToChar('0' + numero));
 		}
 
 		public override void Reset()

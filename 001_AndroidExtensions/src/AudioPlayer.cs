@@ -32,7 +32,16 @@ namespace Android.Extensions
 					// be set without creating another player.
 					player.Reset();
 				}
-				await player.SetDataSourceAsync(context.Assets.OpenFd(filePath).FileDescriptor);
+				// An asset's descriptor is the package's, so its offset and length pick the asset out.
+				var descriptor = context.Assets.OpenFd(filePath);
+				try
+				{
+					await player.SetDataSourceAsync(descriptor.FileDescriptor, descriptor.StartOffset, descriptor.Length);
+				}
+				finally
+				{
+					descriptor.Close();
+				}
 				player.Prepare();
 				player.Start();
 				player.Looping = loop;
@@ -46,7 +55,7 @@ namespace Android.Extensions
 		{
 			if (player != null)
 			{
-				player.Reset();
+				player.Release();
 			}
 			// Create returns a new player for the resource, replacing the field.
 			player = MediaPlayer.Create(context, resourceId);

@@ -185,9 +185,13 @@ namespace Android.Content.Res
 		}
 	}
 
+	/// <summary>The asset's part of the package file: its descriptor, start and length.</summary>
 	public class AssetFileDescriptor : Java.Lang.Object
 	{
 		public Java.IO.FileDescriptor FileDescriptor { get; internal set; }
+		public long StartOffset { get; internal set; }
+		public long Length { get; internal set; }
+		public void Close() { FileDescriptor.Closed = true; }
 	}
 
 	/// <summary>Reads the files of the app's Assets folder, copied beside the program.</summary>
@@ -204,7 +208,8 @@ namespace Android.Content.Res
 
 		public AssetFileDescriptor OpenFd(string fileName)
 		{
-			return new AssetFileDescriptor { FileDescriptor = new Java.IO.FileDescriptor { Path = PathOf(fileName) } };
+			var path = PathOf(fileName);
+			return new AssetFileDescriptor { FileDescriptor = new Java.IO.FileDescriptor { Path = path }, Length = new FileInfo(path).Length };
 		}
 	}
 }

@@ -37,9 +37,10 @@ namespace Java.IO
 		public FileNotFoundException(string message = null) : base(message) { }
 	}
 
-	/// <summary>An open file: the path of an asset on this machine.</summary>
+	/// <summary>An open file: the path of an asset on this machine, until it is closed.</summary>
 	public class FileDescriptor : Java.Lang.Object
 	{
 		public string Path;
+		internal bool Closed;
 	}
 }

@@ -87,10 +87,11 @@ namespace Android.Media
 
 		public void Reset() { Check(State.Idle, State.Initialized, State.Prepared, State.Started, State.Stopped); state = State.Idle; Looping = false; }
 
-		public Task SetDataSourceAsync(Java.IO.FileDescriptor fd)
+		/// <summary>Reads the part of an open file that starts at offset and runs for length bytes.</summary>
+		public Task SetDataSourceAsync(Java.IO.FileDescriptor fd, long offset, long length)
 		{
 			Check(State.Idle);
-			if (fd == null || !System.IO.File.Exists(fd.Path)) throw new Java.IO.IOException("no data source");
+			if (fd == null || fd.Closed || !System.IO.File.Exists(fd.Path) || offset + length > new System.IO.FileInfo(fd.Path).Length) throw new Java.IO.IOException("no data source");
 			state = State.Initialized;
 			source = System.IO.Path.GetFileName(fd.Path);
 			return Task.CompletedTask;

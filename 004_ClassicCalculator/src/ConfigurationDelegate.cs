@@ -190,11 +190,12 @@ namespace ClassicCalculator
 			seekFontSize.Max = 100;
 			seekFontSize.ProgressChanged += (sender1, e1) =>
 			{
-				// Values of 10 or less are raised to 10; that assignment fires this handler again
-				// with 10, so the saved offset ends up based on 10.
-				if (e1.Progress <= 10)
+				// Values below 10 are raised to 10; that assignment fires this handler again with
+				// 10, so the saved offset is based on 10.
+				if (e1.Progress < 10)
 				{
 					seekFontSize.Progress = 10;
+					return;
 				}
 				// Stores only the offset from the model's base size, so the setting follows
 				// whichever model is active; bar 40 with base 30 saves 10.

@@ -23,9 +23,8 @@ namespace Android.Helpers
 
         public static long ConvertDecimalFixed(double number, int id)
         {
-            long a = (long)Math.Round(number * Math.Pow(10, DecimalLength(number)));
             long b = (long)Math.Pow(10, DecimalLength(number));
-            long c = MCD(a, b);
+            long a = (long)Math.Round(number * b);
             long d = 0;
 
             do

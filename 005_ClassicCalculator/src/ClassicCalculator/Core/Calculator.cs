@@ -305,7 +305,7 @@ namespace ClassicCalculator.Core
         }
         public decimal GetMemoryDecimal()
         {
-            return Convert.ToDecimal(this._memory);
+            return this._memory;
         }
         /// <summary>
         /// Parses the entry string; infinity or NaN raises the error flag but is still returned,
@@ -315,9 +315,9 @@ namespace ClassicCalculator.Core
         {
             try
             {
-                double num = CalculatorExtension.ToDesignDouble(this._actualMemory);
-                this.CheckIsError(num);
-                return Convert.ToDouble(num);
+                double value = CalculatorExtension.ToDesignDouble(this._actualMemory);
+                this.CheckIsError(value);
+                return value;
             }
             catch (Exception)
             {
@@ -416,8 +416,7 @@ namespace ClassicCalculator.Core
             {
                 // Position 0 shows the first stored part and the current entry joined by a
                 // separator character; later positions show both stored parts before the entry.
-                int isAporBdivCPosition = this._isAporBdivCPosition;
-                if (isAporBdivCPosition == 0)
+                if (this._isAporBdivCPosition == 0)
                 {
                     text = string.Format("{0}?{1}", NumberConversionHelper.ConvertDoubleToString(this._isAporBdivElements[0]), NumberConversionHelper.ConvertDoubleToString(this.GetActualMemoryDouble()));
                 }
@@ -431,8 +430,7 @@ namespace ClassicCalculator.Core
             {
                 // Scales the value by ten to the minus ExpPosition, e.g. 12345 with ExpPosition 3
                 // shows 12.345.
-                double num = Math.Pow(10.0, (double)(-(double)this.ExpPosition)) * this.GetActualMemoryDouble();
-                text = num.ToString("0.#############");
+                text = (Math.Pow(10.0, -this.ExpPosition) * this.GetActualMemoryDouble()).ToString("0.#############");
             }
             else
             {
@@ -450,8 +448,8 @@ namespace ClassicCalculator.Core
             int length = this._actualMemory.Replace(".", string.Empty).Replace("-", string.Empty).Length;
             if (length >= this.MAX_DIGITS && !this._isParOpened && !this._isFraction && !this._isAporBdivC && !this.IsEngMode)
             {
-                int num2 = Math.Min(Math.Min(this.MAX_DIGITS, text.Length), length) + ((!text.Contains("-")) ? 0 : 1) + ((!text.Contains(".")) ? 0 : 1);
-                text = text.Substring(0, num2);
+                int cutLength = Math.Min(Math.Min(this.MAX_DIGITS, text.Length), length) + ((!text.Contains("-")) ? 0 : 1) + ((!text.Contains(".")) ? 0 : 1);
+                text = text.Substring(0, cutLength);
             }
             // A calculator display always shows a point, so whole numbers get a trailing '.',
             // unless the engineering form already shows one; in a-b/c mode one is also added when
@@ -612,17 +610,17 @@ namespace ClassicCalculator.Core
                 }
                 else
                 {
-                    bool flag = this.ExpPosition >= 0;
-                    int num = Math.Abs(this.ExpPosition);
-                    if (num < 10)
+                    bool isPositive = this.ExpPosition >= 0;
+                    int absExponent = Math.Abs(this.ExpPosition);
+                    if (absExponent < 10)
                     {
-                        this.ExpPosition = ((num >= 10) ? (num % 10) : num) * 10 + numero;
+                        this.ExpPosition = absExponent * 10 + numero;
                     }
                     else
                     {
-                        this.ExpPosition = (num % 10) * 10 + numero;
+                        this.ExpPosition = (absExponent % 10) * 10 + numero;
                     }
-                    if (!flag)
+                    if (!isPositive)
                     {
                         this.ExpPosition = -this.ExpPosition;
                     }
@@ -665,8 +663,7 @@ namespace ClassicCalculator.Core
         {
             if (this._isAporBdivC)
             {
-                int isAporBdivCPosition = this._isAporBdivCPosition;
-                if (isAporBdivCPosition == 0)
+                if (this._isAporBdivCPosition == 0)
                 {
                     try
                     {
@@ -738,9 +735,9 @@ namespace ClassicCalculator.Core
 
         /// <summary>
         /// Central handler for non-digit keys. While in error, every key except AC is ignored. Each
-        /// case sets flag when temporary modes should be cleared afterwards and refreshNumber when
-        /// the number was redrawn. The snapshot of the state before the key is taken first, so
-        /// RefreshMemoryList can compare it with the state after.
+        /// case clears disableTemporalModes when temporary modes should survive it, and
+        /// refreshNumber when the number needs no redraw. The snapshot of the state before the key
+        /// is taken first, so RefreshMemoryList can compare it with the state after.
         /// </summary>
         public void SetOperationButton(OperationType operationButton)
         {
@@ -750,7 +747,7 @@ namespace ClassicCalculator.Core
             }
             this._isParOpened = false;
             this._isFinishedOperation = true;
-            bool flag = true;
+            bool disableTemporalModes = true;
             bool refreshNumber = true;
             MemoryListContext memoryListContext = new MemoryListContext
             {
@@ -764,7 +761,7 @@ namespace ClassicCalculator.Core
                 // same number.
                 case OperationType.SHIFT:
                     this._isShiftPressed = !this._isShiftPressed;
-                    flag = false;
+                    disableTemporalModes = false;
                     refreshNumber = false;
                     this._isFinishedOperation = false;
                     break;
@@ -806,12 +803,12 @@ namespace ClassicCalculator.Core
                     break;
                 // Raises e to the power of the entry.
                 case OperationType.EEXPX:
-                    this.SetActualMemory(Math.Pow(2.7182818284590451, this.GetActualMemoryDouble()));
+                    this.SetActualMemory(Math.Pow(Math.E, this.GetActualMemoryDouble()));
                     break;
-                // Only switches the display to fraction form; flag stays false so the mode
-                // survives this key.
+                // Only switches the display to fraction form; disableTemporalModes is false so the
+                // mode survives this key.
                 case OperationType.DDIVC:
-                    flag = false;
+                    disableTemporalModes = false;
                     this._isFraction = true;
                     this._isShiftPressed = false;
                     break;
@@ -833,14 +830,14 @@ namespace ClassicCalculator.Core
                         this._isAporBdivElements[this._isAporBdivCPosition] = this.GetActualMemoryDouble();
                         this.ClearActualMemory(0.0);
                     }
-                    flag = false;
+                    disableTemporalModes = false;
                     break;
                 // Shows the entry in degree-minute-second form; it leaves _isFinishedOperation set
                 // so the next digit starts a new entry.
                 case OperationType.GRADESARROW:
                     this._isGradesPressed = true;
                     this.SetShiftActive(false);
-                    flag = false;
+                    disableTemporalModes = false;
                     this._isFinishedOperation = true;
                     break;
                 // Three-press degree-minute-second entry. Press one stores the degrees, press two
@@ -849,15 +846,14 @@ namespace ClassicCalculator.Core
                 // step 0.
                 case OperationType.GRADES:
                     {
-                        int gradesPosition = this.gradesPosition;
-                        if (gradesPosition != 0)
+                        if (this.gradesPosition != 0)
                         {
-                            if (gradesPosition != 1)
+                            if (this.gradesPosition != 1)
                             {
-                                if (gradesPosition == 2)
+                                if (this.gradesPosition == 2)
                                 {
-                                    int[] array2 = OperationHelper.ConvertDoubleToDegreeAngle(this.memoryGrades);
-                                    this.memoryGrades = OperationHelper.ConvertDegreeAngleToDouble(array2[0], array2[1], this.GetActualMemoryDouble());
+                                    int[] angle = OperationHelper.ConvertDoubleToDegreeAngle(this.memoryGrades);
+                                    this.memoryGrades = OperationHelper.ConvertDegreeAngleToDouble(angle[0], angle[1], this.GetActualMemoryDouble());
                                     this.SetActualMemory(this.memoryGrades);
                                     this.gradesPosition = 0;
                                 }
@@ -881,7 +877,7 @@ namespace ClassicCalculator.Core
                 // the one trig key that follows.
                 case OperationType.HYP:
                     this._isHypPressed = true;
-                    flag = false;
+                    disableTemporalModes = false;
                     break;
                 // Direct trig functions convert the entry from the current angle mode to radians
                 // first; hyp versions use the entry as it is.
@@ -913,8 +909,7 @@ namespace ClassicCalculator.Core
                         }
                         else
                         {
-                            double actualMemory = NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, this.ActualMode, Math.Asin(this.GetActualMemoryDouble()));
-                            this.SetActualMemory(actualMemory);
+                            this.SetActualMemory(NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, this.ActualMode, Math.Asin(this.GetActualMemoryDouble())));
                         }
                     }
                     catch (Exception)
@@ -948,8 +943,7 @@ namespace ClassicCalculator.Core
                         }
                         else
                         {
-                            double actualMemory2 = NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, this.ActualMode, Math.Acos(this.GetActualMemoryDouble()));
-                            this.SetActualMemory(actualMemory2);
+                            this.SetActualMemory(NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, this.ActualMode, Math.Acos(this.GetActualMemoryDouble())));
                         }
                     }
                     catch (Exception)
@@ -983,8 +977,7 @@ namespace ClassicCalculator.Core
                         }
                         else
                         {
-                            double actualMemory3 = NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, this.ActualMode, Math.Atan(this.GetActualMemoryDouble()));
-                            this.SetActualMemory(actualMemory3);
+                            this.SetActualMemory(NumberConversionHelper.ConvertNumber(MathematicalMode.Rad, this.ActualMode, Math.Atan(this.GetActualMemoryDouble())));
                         }
                     }
                     catch (Exception)
@@ -997,7 +990,7 @@ namespace ClassicCalculator.Core
                 case OperationType.CHANGESIGN:
                     if (this.IsExpMode)
                     {
-                        flag = false;
+                        disableTemporalModes = false;
                         this.ExpPosition = -this.ExpPosition;
                     }
                     else
@@ -1020,12 +1013,12 @@ namespace ClassicCalculator.Core
                 // by 3 while it is above -9 and the value is non-zero, e.g. 0, -3, -6, -9, then no
                 // further change.
                 case OperationType.ENG:
-                    flag = false;
+                    disableTemporalModes = false;
                     if (!this.IsEngMode)
                     {
                         this.IsEngMode = true;
                     }
-                    else if (this.ExpPosition > -9.0 && this.GetActualMemoryDouble() != 0.0)
+                    else if (this.ExpPosition > -9 && this.GetActualMemoryDouble() != 0.0)
                     {
                         this.ExpPosition -= 3;
                     }
@@ -1033,12 +1026,12 @@ namespace ClassicCalculator.Core
                 // Mirror of ENG: raises the exponent by 3 up to 9 and clears shift.
                 case OperationType.ENGARROW:
                     this.SetShiftActive(false);
-                    flag = false;
+                    disableTemporalModes = false;
                     if (!this.IsEngMode)
                     {
                         this.IsEngMode = true;
                     }
-                    else if (this.ExpPosition < 9.0 && this.GetActualMemoryDouble() != 0.0)
+                    else if (this.ExpPosition < 9 && this.GetActualMemoryDouble() != 0.0)
                     {
                         this.ExpPosition += 3;
                     }
@@ -1087,23 +1080,23 @@ namespace ClassicCalculator.Core
                 // only the register, so the number is not redrawn.
                 case OperationType.MRMIN:
                     this._MR = this.GetActualMemoryDecimal();
-                    flag = false;
+                    disableTemporalModes = false;
                     this._isFinishedOperation = false;
                     break;
                 case OperationType.MR:
                     this.SetActualMemory(Convert.ToDouble(this._MR));
-                    flag = false;
+                    disableTemporalModes = false;
                     this._isFinishedOperation = false;
                     break;
                 case OperationType.MRADD:
                     this._MR = decimal.Add(this._MR, this.GetActualMemoryDecimal());
-                    flag = false;
+                    disableTemporalModes = false;
                     this._isFinishedOperation = false;
                     refreshNumber = false;
                     break;
                 case OperationType.MRSUBSTRACT:
                     this._MR = decimal.Subtract(this._MR, this.GetActualMemoryDecimal());
-                    flag = false;
+                    disableTemporalModes = false;
                     this._isFinishedOperation = false;
                     refreshNumber = false;
                     break;
@@ -1151,7 +1144,7 @@ namespace ClassicCalculator.Core
                 // or equals folds them in.
                 case OperationType.EXP:
                     this.SetExpMode(true);
-                    flag = false;
+                    disableTemporalModes = false;
                     this._isFinishedOperation = false;
                     break;
                 // Stores the base as the left operand and leaves the power pending, so the next
@@ -1173,42 +1166,37 @@ namespace ClassicCalculator.Core
                 case OperationType.RTOR:
                     this.CallMessageDevelopment();
                     break;
-                default:
-                    switch (operationButton)
+                case OperationType.MODE:
+                    this._isModePressed = !this._isModePressed;
+                    disableTemporalModes = false;
+                    this._isFinishedOperation = false;
+                    break;
+                case OperationType.PLUS:
+                case OperationType.MINUS:
+                case OperationType.MULT:
+                case OperationType.DIVIDE:
+                case OperationType.RESULT:
+                    // Folds any a-b/c or exponent entry into the value, then applies the
+                    // pending operation if one exists. The result becomes the new left
+                    // operand and this key becomes the pending operation. For 2 + 3 =,
+                    // PLUS stores 2, then 3 is typed, then RESULT computes 5, stores it as
+                    // the operand and leaves RESULT pending.
+                    if (this._isWriteValue || operationButton == OperationType.RESULT)
                     {
-                        case OperationType.MODE:
-                            this._isModePressed = !this._isModePressed;
-                            flag = false;
-                            this._isFinishedOperation = false;
-                            break;
-                        case OperationType.PLUS:
-                        case OperationType.MINUS:
-                        case OperationType.MULT:
-                        case OperationType.DIVIDE:
-                        case OperationType.RESULT:
-                            // Folds any a-b/c or exponent entry into the value, then applies the
-                            // pending operation if one exists. The result becomes the new left
-                            // operand and this key becomes the pending operation. For 2 + 3 =,
-                            // PLUS stores 2, then 3 is typed, then RESULT computes 5, stores it as
-                            // the operand and leaves RESULT pending.
-                            if (this._isWriteValue || operationButton == OperationType.RESULT)
-                            {
-                                this.SetAporDivMemory();
-                                this.SetExpMemory();
-                                if (this._operation != OperationType.NONE && this._operation != OperationType.RESULT)
-                                {
-                                    this.SetActualMemory((double)this.OperateData(this._operation, this.GetMemoryDecimal(), this.GetActualMemoryDecimal()));
-                                }
-                                this.CopyActualMemoryToMemory();
-                                this._operation = operationButton;
-                            }
-                            break;
+                        this.SetAporDivMemory();
+                        this.SetExpMemory();
+                        if (this._operation != OperationType.NONE && this._operation != OperationType.RESULT)
+                        {
+                            this.SetActualMemory((double)this.OperateData(this._operation, this.GetMemoryDecimal(), this.GetActualMemoryDecimal()));
+                        }
+                        this.CopyActualMemoryToMemory();
+                        this._operation = operationButton;
                     }
                     break;
             }
             // Most keys end here and clear shift, hyp, exponent, engineering, fraction, degree,
             // a-b/c and mode states; keys that set those modes skip this.
-            if (flag)
+            if (disableTemporalModes)
             {
                 this.DisableTemporalModes();
             }

@@ -29,7 +29,7 @@ namespace Android.Helpers
                 lastVal[n] = lastVal[n - 1] * (int)HCF + lastVal[n - 2];
             }
             // For 0.75 the denominators go 1, 1, 4 and the numerator reaches 3, giving "3?4".
-            return string.Format(calcVal + "?" + lastVal[n], new object[0]);
+            return calcVal + "?" + lastVal[n];
         }
     }
 }

@@ -65,7 +65,7 @@ namespace Android.Helpers
         {
             // Euclid's algorithm: MCD(12, 18) goes through MCD(18, 12), MCD(12, 6) and MCD(6, 0),
             // returning 6.
-            if ((b == 0))
+            if (b == 0)
                 return a;
             else
                 return MCD(b, a % b);
@@ -218,9 +218,9 @@ namespace Android.Helpers
             // non-negative. For example, 12.5125 gives 45045 seconds, then 12 degrees, 30 minutes
             // and 45 seconds. With 0 degrees they keep the sign instead: -0.5 gives 0, -30 and 0.
             int totalSeconds = (int)Math.Round(degrees * 3600);
-            int newDegrees = (int)(totalSeconds / 3600);
-            totalSeconds = (int)(newDegrees != 0 ? Math.Abs(totalSeconds % 3600) : totalSeconds % 3600);
-            int newMinutes = (int)(totalSeconds / 60);
+            int newDegrees = totalSeconds / 3600;
+            totalSeconds = newDegrees != 0 ? Math.Abs(totalSeconds % 3600) : totalSeconds % 3600;
+            int newMinutes = totalSeconds / 60;
             totalSeconds %= 60;
 
             return new int[] { newDegrees, newMinutes, totalSeconds };

@@ -178,8 +178,8 @@ namespace ClassicCalculator
             // calculators and anything else get AppTitle.
             if (currentMenu != null)
                 SetTitle(currentMenu is ConfigurationActivity ? StaticVarsBase.AppTitle :
-                            currentMenu is CalculatorSelectorActivity ? string.Format("Classic Calculator: Select model") :
-                        currentMenu is ApplicationSelectorActivity ? string.Format("Classic Calculator: Select app") :
+                            currentMenu is CalculatorSelectorActivity ? "Classic Calculator: Select model" :
+                        currentMenu is ApplicationSelectorActivity ? "Classic Calculator: Select app" :
                         StaticVarsBase.AppTitle);
         }
 
@@ -213,9 +213,9 @@ namespace ClassicCalculator
 
         public void MenuHoneyCombAboveSelected(long selectionId)
         {
-            // The id goes through int into MenuItem. An id outside the six values matches no case
+            // The id is cast to MenuItem. An id outside the six values matches no case
             // and nothing happens.
-            switch ((MenuItem)(int)selectionId)
+            switch ((MenuItem)selectionId)
             {
                 case MenuItem.CalculationSelection:
                     ShowCalculatorSelectionFragment();
@@ -271,7 +271,7 @@ namespace ClassicCalculator
                                                         // "No" postpones the prompt by 15 runs. For example,
                                                         // AppRunned 4 saves 5 runs and sets the next prompt
                                                         // at 20.
-                                                        AndroidHelper.SavePreference(this, "SettingsAppNextRate", appRunner + 15);
+                                                        AndroidHelper.SavePreference(this, "SettingsAppNextRate", appRunner + StaticVarsBase.LAUNCHES_UNTIL_PROMPT);
                                                         dialog.Dismiss();
                                                      }
                                         );
@@ -292,7 +292,7 @@ namespace ClassicCalculator
 
             // The second argument is the menu position to mark. 0, 1 and 3 match the MenuItem
             // values of these screens.
-            ShowFragment(new CalculatorSelectorActivity(), 0);
+            ShowFragment(new CalculatorSelectorActivity(), (int)MenuItem.CalculationSelection);
         }
         public void ShowApplicationSelectionFragment()
         {
@@ -300,7 +300,7 @@ namespace ClassicCalculator
             if (selectedFragment is ApplicationSelectorActivity)
                 return;
 
-            ShowFragment(new ApplicationSelectorActivity(), 1);
+            ShowFragment(new ApplicationSelectorActivity(), (int)MenuItem.ShowApplication);
         }
         public void ShowConfigurationFragment()
         {
@@ -308,7 +308,7 @@ namespace ClassicCalculator
             if (selectedFragment is ConfigurationActivity)
                 return;
 
-            ShowFragment(new ConfigurationActivity(), 3);
+            ShowFragment(new ConfigurationActivity(), (int)MenuItem.Configuration);
         }
 
         public CasioModel RefreshPreferences()
@@ -346,7 +346,7 @@ namespace ClassicCalculator
             SetTitle("Application loading...");
             // Tagged "loading" rather than with a model name, so ActualFragment never returns this
             // screen.
-            base.ShowFragment(new LoadingScreen(), (int)0, Resource.Id.content_frame, "loading");
+            base.ShowFragment(new LoadingScreen(), 0, Resource.Id.content_frame, "loading");
         }
 
         private void ShowFragment()
@@ -370,7 +370,7 @@ namespace ClassicCalculator
             RefreshTitle();
 
             // Calculators mark menu position 0, the model selection item.
-            ShowFragment(GetFragment(model), (int)0);
+            ShowFragment(GetFragment(model), (int)MenuItem.CalculationSelection);
         }
 
 

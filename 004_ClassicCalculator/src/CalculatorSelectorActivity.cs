@@ -55,8 +55,8 @@ namespace ClassicCalculator
 			{
 				// Grid position indexes ModelOrder, so its order must match thumbIds in
 				// ImageAdapter.
-				var mm = GetModel(e.Position);
-				ActualActivity.SetModel(mm, true);
+				var model = GetModel(e.Position);
+				ActualActivity.SetModel(model, true);
 				ActualActivity.ShowLoadingFragment();
 			};
 

@@ -199,7 +199,7 @@ namespace ClassicCalculator
 				}
 				// Stores only the offset from the model's base size, so the setting follows
 				// whichever model is active; bar 40 with base 30 saves 10.
-				StaticVars.FontSize = (int)(e1.Progress - (int)StaticVars.ActualDataValues.DISPLAY_FONT_SIZE);
+				StaticVars.FontSize = e1.Progress - (int)StaticVars.ActualDataValues.DISPLAY_FONT_SIZE;
 				AndroidHelper.SavePreference(Activity, StaticVars.SETTING_FONT_SIZE, StaticVars.FontSize);
 
 				if (SettingsChanged != null)

@@ -34,8 +34,8 @@ namespace Android.Extensions.MenuDrawer
             public bool IsOpened = false;
             FragmentMenuActivity ActualActivity;
 
-            public MyActionBarDrawerToggle(Activity context, DrawerLayout drawerLayout, int u, int e, int r)
-                : base(context, drawerLayout, u, e, r)
+            public MyActionBarDrawerToggle(Activity context, DrawerLayout drawerLayout, int drawerImageRes, int openDrawerContentDescRes, int closeDrawerContentDescRes)
+                : base(context, drawerLayout, drawerImageRes, openDrawerContentDescRes, closeDrawerContentDescRes)
             {
                 // The context must be a FragmentMenuActivity, or this cast throws. The toggle
                 // reads IsEnabledMenuDrawer through it.
@@ -161,7 +161,7 @@ namespace Android.Extensions.MenuDrawer
             mDrawerLayout.SetDrawerListener(mDrawerToggle);
             // Version 11 is the first that has a native action bar. Below it, or without one, the
             // home button is left as it is.
-            if ((int)Build.VERSION.SdkInt >= 11 && ActionBar != null)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Honeycomb && ActionBar != null)
             {
                 ActionBar.SetDisplayHomeAsUpEnabled(true);
                 ActionBar.SetHomeButtonEnabled(true);

@@ -109,7 +109,6 @@ namespace Android.Extensions.MenuDrawer
             if (!IsMenuRightOpen)
             {
                 mDrawerLayout.OpenDrawer(GravityCompat.End);
-                var rw = (ViewGroup)mDrawerLayout.GetChildAt(0);
             }
         }  
 

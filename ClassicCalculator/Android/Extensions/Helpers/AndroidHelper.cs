@@ -16,7 +16,7 @@ namespace Android.Extensions.Helpers
 
 		public static bool IsHoneycombOrAbove
 		{
-			get { return (int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.Honeycomb; }
+			get { return Build.VERSION.SdkInt >= BuildVersionCodes.Honeycomb; }
 		}
 
 		static ISharedPreferences Preferences(Context context)

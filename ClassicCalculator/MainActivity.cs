@@ -213,8 +213,8 @@ namespace ClassicCalculator
 
         public void MenuHoneyCombAboveSelected(long selectionId)
         {
-            // The id is cast to MenuItem. An id outside the six values matches no case
-            // and nothing happens.
+            // The id is cast to MenuItem. An id outside the six values matches no case and nothing
+            // happens.
             switch ((MenuItem)selectionId)
             {
                 case MenuItem.CalculationSelection:
